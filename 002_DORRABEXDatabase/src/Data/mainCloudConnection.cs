@@ -202,8 +202,11 @@ namespace DORRABEX.Database.Data
             try
             {
                 // The assignment swaps in a new JobClass, so the defect types and methods that
-                // CloudLogin put on the earlier object aren't carried over.
+                // CloudLogin put on the earlier object are carried over to it.
+                JobClass previous = currentJob.job;
                 currentJob.job = await DownloadJobAndDocs(_id.ToString());
+                currentJob.job.pwdtypes = previous.pwdtypes;
+                currentJob.job.pwVTMethods = previous.pwVTMethods;
             }
             catch { }
 
@@ -521,8 +524,9 @@ namespace DORRABEX.Database.Data
             }
             if (wps != null)
             {
-                // The specification is appended to wpsList without clearing it, and the tree and
-                // layers below read the list's first entry.
+                // The list is cleared first, so the tree and layers below read this record's own
+                // specification as the list's first entry.
+                currentJob.job.wpsList.Clear();
                 currentJob.job.wpsList.Add(JsonConvert.DeserializeObject<WpsFull>(wps.ToString()));
                 currentJob.job.selectedDetailIndex = 0;    //store detail selected i.e. row
             }

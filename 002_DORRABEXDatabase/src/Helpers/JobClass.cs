@@ -38,6 +38,17 @@ namespace DORRABEX.Database.Helpers
         public string Other { get; set; }
     }
 
+    public class PARTDIMENSIONS
+    {
+        public string Units { get; set; }
+        public double OD { get; set; }
+        public double ID { get; set; }
+        public double T { get; set; }
+        public double A { get; set; }
+        public double B { get; set; }
+        public double C { get; set; }
+    }
+
     public class CLEANING
     {
         public string Initial { get; set; }

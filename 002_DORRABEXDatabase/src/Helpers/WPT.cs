@@ -2,7 +2,7 @@ namespace DORRABEX.Database.Helpers
 {
 using System;
 
-using QuabeLix.Models.Enumerations;
+using static QuabeLix.Models.Enumerations;
 
 public partial class WPT
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using DORRABEX.Database.Helpers.Models;
 
 namespace DORRABEX.Database.Helpers.Forms
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using DORRABEX.Database.Helpers.Models;
 
 namespace DORRABEX.Database.Helpers.Forms
 {
@@ -58,8 +57,7 @@ namespace DORRABEX.Database.Helpers.Forms
                 return;
             }
 
-            var idCell = weldLogsDGV.Rows[e.RowIndex].Cells[0].Value;
-            selectedWeldLog = Convert.ToInt32(idCell.ToString());
+            selectedDetail = e.RowIndex;
 
             EventArgs ea = new EventArgs();
 
