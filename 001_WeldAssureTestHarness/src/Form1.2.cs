@@ -11,7 +11,7 @@ using DORRABEX.Database.Helpers.Forms;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
-using ALXIIISimulator.Properties;
+using Weld_Assure_Test_Harness.Properties;
 
 namespace Weld_Assure_Test_Harness
 {

@@ -9,7 +9,6 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using DORRABEX.Database.Data;
-using DORRABEX.Database.Data.EntityTypes;
 using DORRABEX.Database.Data.Forms;
 using DORRABEX.Database.Helpers;
 using DORRABEX.Database.Helpers.Forms;
@@ -298,7 +297,7 @@ namespace Weld_Assure_Test_Harness
             {
                 foreach (var y in x.Layers)
                 {
-                    if (!prodLayerTypeCB.Items.Contains(y.WpsLayerType)) prodLayerTypeCB.Items.Add(y.WpsLayerType);
+                    if (!prodLayerTypeCB.Items.Contains(y.WpsLayerType.Description)) prodLayerTypeCB.Items.Add(y.WpsLayerType.Description);
                 }
             }
             try
@@ -397,6 +396,7 @@ namespace Weld_Assure_Test_Harness
 			List<WPSList> WPSLs = JsonConvert.DeserializeObject<List<WPSList>>(wpsList);
 			
 			String path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "WA Sim", "WPS");
+			Directory.CreateDirectory(path);
 			foreach (var w in WPSLs)
 			{
 				object js = await cloud.httpDatabase.db.GetWPS(w.WPSNumber);

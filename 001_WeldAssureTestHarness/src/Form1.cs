@@ -14,6 +14,121 @@ namespace Weld_Assure_Test_Harness
 {
     public partial class Form1 : Form
     {
+        mainCloudConnection cloud;
+        Heartbeat MyHeartbeat;
+        string _username;
+        string _password;
+        string _rfid;
+        string _alxName;
+        int timeCode;
+        string displayableVersion = Application.ProductVersion;
+        DORRABEX.Database.Helpers.Forms.expandedViewForm ev = new DORRABEX.Database.Helpers.Forms.expandedViewForm();
+
+        public Form1()
+        {
+            InitializeComponent();
+
+            serverTB.Text = Properties.Settings.Default.serverName;
+            siteCB.SelectedIndex = Properties.Settings.Default.siteID;
+            weldTypeCB.SelectedIndex = Properties.Settings.Default.weldTypeID;
+            _username = Properties.Settings.Default.userName;
+            _password = Properties.Settings.Default.password;
+            _rfid = Properties.Settings.Default.rfid;
+            _alxName = "SIM: " + _username;
+
+            cloud = new mainCloudConnection();
+            cloud.detailSelected += WeldLogDetailHandler;
+            cloud.wptSelected += WPTSelectedHandler;
+            cloud.wparSelected += WPARSelectedHandler;
+
+            MyHeartbeat = new Heartbeat();
+            MyHeartbeat.Start(5000);
+        }
+
+        private async void loginBtn_Click(object sender, EventArgs e)
+        {
+            cloud.loginform.userNameTB.Text = _username;
+            cloud.loginform.passwordTB.Text = _password;
+            cloud.loginform.rfidTB.Text = _rfid;
+            if (cloud.loginform.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            _username = cloud.loginform.userNameTB.Text;
+            _password = cloud.loginform.passwordTB.Text;
+            _rfid = cloud.loginform.rfidTB.Text;
+            _alxName = "SIM: " + _username;
+
+            waitbar.Visible = true;
+            await cloud.CloudLogin(serverTB.Text, _username, _password, _rfid, siteCB.SelectedIndex + 1);
+            waitbar.Visible = false;
+            connectionLogTB.AppendText(cloud.httpDatabase.db.getMessages());
+
+            postWeldVTMethodsCombo.Items.Clear();
+            if (cloud.currentJob.job.pwVTMethods != null) postWeldVTMethodsCombo.Items.AddRange(cloud.currentJob.job.pwVTMethods);
+            postWeldVTTypesCombo.Items.Clear();
+            if (cloud.currentJob.job.pwdtypes != null) postWeldVTTypesCombo.Items.AddRange(cloud.currentJob.job.pwdtypes.Select(t => t.Name).ToArray());
+            if (postWeldVTMethodsCombo.Items.Count > 0) postWeldVTMethodsCombo.SelectedIndex = 0;
+            if (postWeldVTTypesCombo.Items.Count > 0) postWeldVTTypesCombo.SelectedIndex = 0;
+
+            MyHeartbeat.SetHeartbeatLogin(serverTB.Text, _username, _password, _rfid, (siteCB.SelectedIndex + 1).ToString());
+        }
+
+        /// <summary>
+        /// Signs in again when the sign-in is not held; as that runs on, callers still check
+        /// LoginResponse themselves.
+        /// </summary>
+        private void checkLoginStatus()
+        {
+            cloud.httpDatabase.checkLoginStatus(serverTB.Text, _username, _rfid, _password, siteCB.SelectedIndex + 1);
+            connectionLogTB.AppendText(cloud.httpDatabase.HTTPResponse);
+        }
+
+        /// <summary>
+        /// The noise added to a nominal reading: a value within plus or minus range.
+        /// </summary>
+        private float NextFloat(Random r, float range)
+        {
+            return (float)(r.NextDouble() * 2 - 1) * range;
+        }
+
+        private async Task<bool> postHeader(string layertype, int layer)
+        {
+            cloud.currentJob.clearCurrentWeld();
+            cloud.currentJob.weldHeader.SetNumber = "SIM: " + _username;
+            cloud.currentJob.weldHeader.SoftwareRevision = "SIM 1.46";
+            cloud.currentJob.weldHeader.Site = siteCB.SelectedItem.ToString();
+            cloud.currentJob.weldHeader.SiteId = siteCB.SelectedIndex + 1;
+            cloud.currentJob.weldHeader.StartDate = DateTime.Now;
+            cloud.currentJob.weldHeader.Project = prodWeldProjectTB.Text;
+            cloud.currentJob.weldHeader.PartNumber = partNumberTB.Text;
+            cloud.currentJob.weldHeader.WorkOrder = workOrderTB.Text;
+            cloud.currentJob.weldHeader.DetailNumber = "1";
+            cloud.currentJob.weldHeader.PQRNumber = pqrNoTB.Text;
+            cloud.currentJob.weldHeader.PQRRevision = "";
+            cloud.currentJob.weldHeader.WPSNumber = cloud.wparJob.PQRNumbers?.FirstOrDefault()?.Number;
+            cloud.currentJob.weldHeader.Layer = layer.ToString();
+            cloud.currentJob.weldHeader.RunNumber = runNumberTB.Text;
+            cloud.currentJob.weldHeader.WPSLayerType = layertype;
+            cloud.currentJob.weldHeader.WelderId = cloud.httpDatabase.db.getLoggedInUserIDNumber();
+            cloud.currentJob.weldHeader.WelderName = cloud.httpDatabase.db.getLoggedInUserName();
+            cloud.currentJob.weldHeader.Process = cloud.wparJob.Runs?.FirstOrDefault()?.WeldingProcess;
+            cloud.currentJob.weldHeader.WeldType = cloud.wparJob.WeldType?.Description ?? weldTypeCB.Text;
+            cloud.currentJob.weldHeader.Units = "METRIC";
+            cloud.currentJob.weldHeader.Complete = false;
+            cloud.httpDatabase.db.generateLayerID();
+            cloud.currentJob.layerID = cloud.httpDatabase.db.getLayerID();
+            cloud.currentJob.weldHeader.WeldLayerId = new Guid(cloud.currentJob.layerID);
+            cloud.currentJob.copyHeaderToCompleteLayer();
+            alxPrinter.Text = "";
+            alxPrinter.AppendText(JsonConvert.SerializeObject(cloud.currentJob.weldHeader, JSONHelpers.Settings) + "\r\n");
+
+            await cloud.httpDatabase.db.PostHeader(cloud.currentJob.weldHeader);
+
+            logOutputTB.AppendText(cloud.httpDatabase.db.getMessages());
+            return true;
+        }
+
         private async void sendLayer(string layertype, int layer)
         {
             
@@ -265,6 +380,17 @@ namespace Weld_Assure_Test_Harness
 
         }
 
+
+        private void getWMSButton_Click(object sender, EventArgs e)
+        {
+            procedureRB.Checked = true;
+            waitbar.Visible = true;
+            cloud.loadWPARs();
+            cloud.WPARViewForm.Show();
+            cloud.WPARViewForm.TopMost = true;
+            cloud.WPARViewForm.TopMost = false;
+            waitbar.Visible = false;
+        }
 
         private void productionSetupForm()
         {

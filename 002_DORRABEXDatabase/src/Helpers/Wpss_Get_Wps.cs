@@ -305,7 +305,7 @@ namespace DORRABEX.Database.Helpers
     public class Weld
     {
         [JsonProperty("Layers", NullValueHandling = NullValueHandling.Ignore)]
-        public Layer[] Layers { get; set; }
+        public List<Layer> Layers { get; set; }
 
         [JsonProperty("Order", NullValueHandling = NullValueHandling.Ignore)]
         public long? Order { get; set; }
