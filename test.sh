@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Builds everything and runs all tests. Starts Xvfb and the cloud service's stand-in
-# (stubs/CloudStub) that the tests need, and stops them after.
+# Builds everything and runs all tests. Starts Xvfb, and for each test assembly a fresh cloud
+# service stand-in (stubs/CloudStub), and stops them after.
 set -euo pipefail
 cd "$(dirname "$0")"
 
@@ -13,15 +13,20 @@ while [ -e "/tmp/.X11-unix/X$DISPLAY_NO" ] || [ -e "/tmp/.X$DISPLAY_NO-lock" ]; 
 WORK="$(mktemp -d)"
 Xvfb ":$DISPLAY_NO" -screen 0 1280x1024x24 >"$WORK/xvfb.log" 2>&1 &
 XVFB=$!
-mono stubs/CloudStub/bin/Debug/net48/CloudStub.exe "$PORT" >"$WORK/stub.log" 2>&1 &
-STUB=$!
+STUB=
 trap 'kill $STUB $XVFB 2>/dev/null || true' EXIT
-for _ in $(seq 100); do
-  (exec 3<>"/dev/tcp/127.0.0.1/$PORT") 2>/dev/null && break
-  sleep 0.1
-done
 
-# The program writes under the user's Documents and settings folders: give the run a fresh home.
-mkdir -p "$WORK/home"
-HOME="$WORK/home" DISPLAY=":$DISPLAY_NO" MONO_IOMAP=all CLOUD_STUB_URL="http://127.0.0.1:$PORT" \
-  mono "$RUNNER" tests/*/bin/Debug/net48/*.Tests.dll -noshadow
+status=0
+for TESTS in tests/*/bin/Debug/net48/*.Tests.dll; do
+  mono stubs/CloudStub/bin/Debug/net48/CloudStub.exe "$PORT" >"$WORK/stub.log" 2>&1 &
+  STUB=$!
+  for _ in $(seq 100); do
+    (exec 3<>"/dev/tcp/127.0.0.1/$PORT") 2>/dev/null && break
+    sleep 0.1
+  done
+  # The program writes under the user's Documents and settings folders: give each run a fresh home.
+  HOME="$(mktemp -d)" DISPLAY=":$DISPLAY_NO" MONO_IOMAP=all CLOUD_STUB_URL="http://127.0.0.1:$PORT" \
+    mono "$RUNNER" "$TESTS" -noshadow || status=1
+  kill $STUB; wait $STUB 2>/dev/null || true
+done
+exit $status
