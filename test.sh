@@ -26,7 +26,10 @@ for TESTS in tests/*/bin/Debug/net48/*.Tests.dll; do
   done
   # The program writes under the user's Documents and settings folders: give each run a fresh home.
   HOME="$(mktemp -d)" DISPLAY=":$DISPLAY_NO" MONO_IOMAP=all CLOUD_STUB_URL="http://127.0.0.1:$PORT" \
-    mono "$RUNNER" "$TESTS" -noshadow || status=1
+    mono "$RUNNER" "$TESTS" -noshadow | tee "$WORK/run.log" || status=1
   kill $STUB; wait $STUB 2>/dev/null || true
+  grep -h "Total:" "$WORK/run.log" >>"$WORK/totals.log" || status=1
 done
+# One closing line for all assemblies: "N passed, N failed".
+awk -F'[:,] *' '{ total += $2; failed += $4 + $6; skipped += $8 } END { print total - failed - skipped " passed, " failed " failed" }' "$WORK/totals.log"
 exit $status
