@@ -38,8 +38,6 @@ namespace WeldAssure.Tests
 
         T Control<T>(string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
-        static T Control<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
-
         static T Shown<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
 
         /// <summary>
