@@ -338,25 +338,6 @@ namespace Weld_Assure_Test_Harness
                     }
                 }
             }
-            if (procedureRB.Checked)
-            {
-                if (cloud == null) return;
-                if (cloud.wptJob != null)
-                {
-                    if (cloud.wptJob.Number != null)
-                    {
-                        pqrNoTB.Text = cloud.wptJob.Number;
-                        prodWeldProjectTB.Text = cloud.wptJob.Number;
-                        workOrderTB.Text = cloud.wptJob.Number;
-                        if (cloud.wptJob.Certificate.WpqRecordNumber != null) partNumberTB.Text = cloud.wptJob.Certificate.WpqRecordNumber.ToString();
-                        detailTB.Text = "1";
-                        buttNumberTB.Text = "1";
-                        prodWPSNoTB.Text = cloud.wptJob.Certificate.WpsNumber;
-                        prodWPSRevTB.Text = cloud.wptJob.Certificate.WpsRevision;
-
-                    }
-                }
-            }
         }
 
         private void prodRunNumberTB_TextChanged(object sender, EventArgs e)

@@ -110,6 +110,15 @@ namespace WeldAssure.Tests
             PumpUntil(() => Control<TextBox>("prodWPSNoTB").Text != "");
         }
 
+        void PickTestRecord(int row, string number)
+        {
+            Click("wpt", "loadWPTBtn");
+            WPTView view = Shown<WPTView>();
+            PumpUntil(() => view.wptDGV.Rows.Count > row);
+            ClickRow(view.wptDGV, row);
+            PumpUntil(() => Control<TextBox>("wptNumberTB").Text == number);
+        }
+
         JObject WeldAndReadLayer()
         {
             Control<Button>("prodWeldLayerBtn").PerformClick();
@@ -233,11 +242,7 @@ namespace WeldAssure.Tests
         public void TestRecordIsPickedAndALayerWeldedAgainstItsSpecification()
         {
             StartLoggedIn();
-            Click("wpt", "loadWPTBtn");
-            WPTView view = Shown<WPTView>();
-            PumpUntil(() => view.wptDGV.Rows.Count > 0);
-            ClickRow(view.wptDGV, 0);
-            PumpUntil(() => Control<TextBox>("wptNumberTB").Text == "WPT-0001");
+            PickTestRecord(0, "WPT-0001");
             Click("wpt", "weldWPT");
             Assert.Equal(new object[] { "ROOT", "FILL", "CAP" }, Control<ComboBox>("prodLayerTypeCB").Items.Cast<object>());
             Assert.Equal("WPS-002", Control<TextBox>("prodWPSNoTB").Text);
@@ -259,6 +264,8 @@ namespace WeldAssure.Tests
         public void ProcedureIsWeldedRootToCapThenCompletedWithMiscData()
         {
             StartLoggedIn();
+            // A test record picked first must not take the place of the approval record.
+            PickTestRecord(1, "WPT-0002");
             Click("Log", "getWMSButton");
             WPARView view = Shown<WPARView>();
             PumpUntil(() => view.wmsDGV.Rows.Count > 0);
@@ -282,6 +289,7 @@ namespace WeldAssure.Tests
             Click("Log", "wmsSendMiscBtn");
             PumpUntil(() => log.Text.Contains("PostMiscData: 200 OK"));
             Assert.Contains("\"OD\": 398", Control<TextBox>("alxPrinter").Text);
+            Assert.Contains("\"DocumentIdNumber\": \"" + wpar + "\"", Control<TextBox>("alxPrinter").Text);
             PumpUntil(() => view.wmsDGV.Rows.Cast<DataGridViewRow>().All(r => r.Cells[0].Value.ToString() != wpar));
         }
 
