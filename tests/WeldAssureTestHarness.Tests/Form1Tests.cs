@@ -69,18 +69,23 @@ namespace WeldAssure.Tests
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
         }
 
-        void Start()
+        void Start(string server = null)
         {
             form = new Form1();
             form.Show();
-            Control<TextBox>("serverTB").Text = Server;
+            Control<TextBox>("serverTB").Text = server ?? Server;
             Control<ComboBox>("siteCB").SelectedIndex = 0;
             Control<ComboBox>("weldTypeCB").SelectedIndex = 0;
         }
 
-        void StartLoggedIn()
+        void StartLoggedIn(string server = null)
         {
-            Start();
+            Start(server);
+            LogIn();
+        }
+
+        void LogIn()
+        {
             WhenShown<DatabaseLoginForm>(d =>
             {
                 d.userNameTB.Text = "welder1";
@@ -291,6 +296,48 @@ namespace WeldAssure.Tests
             Assert.Contains("\"OD\": 398", Control<TextBox>("alxPrinter").Text);
             Assert.Contains("\"DocumentIdNumber\": \"" + wpar + "\"", Control<TextBox>("alxPrinter").Text);
             PumpUntil(() => view.wmsDGV.Rows.Cast<DataGridViewRow>().All(r => r.Cells[0].Value.ToString() != wpar));
+        }
+
+        [Fact]
+        public void HeartbeatCarriesTheOperatorAndLiveReadingsWhileALayerIsWelded()
+        {
+            using (HeartbeatRecorder service = new HeartbeatRecorder())
+            {
+                StartLoggedIn(service.Url);
+                PickWeldLogDetail(0, 0);
+                Select("prodLayerTypeCB", "ROOT");
+                Select("prodWeldLayerProcessCB", "GTAW");
+                Select("prodPositionsCB", "2G");
+                WeldAndReadLayer();
+
+                JObject beat = null;
+                PumpUntil(() => (beat = service.Heartbeats().FirstOrDefault(h => (bool)h["Active"])) != null);
+                Assert.Equal("Alex Morgan", (string)beat["OperatorName"]);
+                Assert.Equal("SIM: welder1", (string)beat["SetNumber"]);
+                Assert.Equal(1, (int)beat["SiteId"]);
+                Assert.Equal("Production", (string)beat["Mode"]);
+                Assert.InRange((double)beat["Current"], 90, 110);
+                Assert.InRange((double)beat["Voltage"], 9, 13);
+                Assert.InRange((double)beat["ArcTime"], 1, 90);
+            }
+        }
+
+        [Fact]
+        public void ProlongationOpensOnlyWhenSignedIn()
+        {
+            Start();
+            bool opened = false;
+            WhenShown<Prolongation>(d =>
+            {
+                opened = true;
+                d.Close();
+            });
+            Click("toolsPage", "prolongationBtn");
+            Assert.False(opened);
+
+            LogIn();
+            Click("toolsPage", "prolongationBtn");
+            Assert.True(opened);
         }
 
         [Fact]
