@@ -48,11 +48,12 @@ namespace DORRABEX.Database
         }
 
         /// <summary>
-        /// Each call makes a new timer and keeps only that one in t, so Stop and SetInterval reach
-        /// only the newest timer.
+        /// Each call disposes the timer an earlier call made and keeps a new one in t, so Stop and
+        /// SetInterval reach the one timer that posts.
         /// </summary>
         public void Start(int interval)
         {
+            t?.Dispose();
             t = new System.Timers.Timer(interval);
             t.Elapsed += OnTimedEvent;
             // AutoReset makes the timer fire every interval milliseconds until Stop, e.g. an

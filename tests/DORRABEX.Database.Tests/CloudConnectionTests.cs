@@ -51,6 +51,7 @@ namespace WeldAssure.Tests
         void LoadWeldLog(int row)
         {
             cloud.weldLogViewForm.Show();
+            cloud.weldLogViewForm.weldLogsDGV.DataSource = null;
             cloud.LoadWeldLogs();
             PumpUntil(() => cloud.weldLogViewForm.weldLogsDGV.Rows.Count > row);
             string id = cloud.weldLogViewForm.weldLogsDGV.Rows[row].Cells[0].Value.ToString();
@@ -121,6 +122,15 @@ namespace WeldAssure.Tests
             Assert.True(File.Exists(Path.Combine(cache, "1.pdf")));
             Assert.NotNull(job.pwdtypes);
             Assert.NotNull(job.pwVTMethods);
+
+            // A log gone from the service since the list was read: the view says so, and the job
+            // held before stays.
+            cloud.weldLogViewForm.selectedWeldLog = 99;
+            cloud.loadWeldLog(null, EventArgs.Empty);
+            PumpUntil(() => cloud.weldLogViewForm.prodProjectTB.Text != "Pipeline P100");
+            Assert.Null(cloud.weldLogViewForm.prodDetailDGV.DataSource);
+            Assert.Contains("GetWeldLog: 404", cloud.weldLogViewForm.prodInstructionsTB.Text);
+            Assert.Same(job, cloud.currentJob.job);
         }
 
         [Fact]
@@ -135,6 +145,17 @@ namespace WeldAssure.Tests
             Assert.Equal("WPS-001", cloud.WPSViewForm.prodWPSTB.Text);
             Assert.Equal(new[] { "ROOT", "FILL", "CAP" }, cloud.currentJob.job.selectedWPSLayers.Select(l => l.WpsLayerType.Description));
             Assert.All(cloud.currentJob.job.selectedWPSLayers, l => Assert.Equal("1G, 2G", l.WPSPosition));
+
+            // Rows keep their own specification after a detail with none and one the service
+            // can't give, and that failed download isn't cached.
+            Await(cloud.CloudLogin(Server, "inspector2", "insp456", "", 2));
+            LoadWeldLog(0);
+            Assert.Equal(new[] { null, null, "WPS-001" }, cloud.currentJob.job.wpsList.Select(w => w?.WpsNumber));
+            Assert.False(File.Exists(Path.Combine(cache, "99.json")));
+            ClickRow(cloud.weldLogViewForm, "prodDetailDGV_CellClick", cloud.weldLogViewForm.prodDetailDGV, 2);
+            Assert.Equal("WPS-001", cloud.WPSViewForm.prodWPSTB.Text);
+            ClickRow(cloud.weldLogViewForm, "prodDetailDGV_CellClick", cloud.weldLogViewForm.prodDetailDGV, 0);
+            Assert.Equal("WPS Number not set", cloud.WPSViewForm.prodWPSTB.Text);
         }
 
         [Fact]
@@ -154,6 +175,14 @@ namespace WeldAssure.Tests
             Assert.Equal("WPS-002", cloud.WPSViewForm.prodWPSTB.Text);
             Assert.Equal(new[] { "WPS-002" }, cloud.currentJob.job.wpsList.Select(w => w.WpsNumber));
             Assert.Equal(170, cloud.currentJob.job.selectedWPSLayers.Last().CurrentRangeStart);
+
+            // A record gone from the service leaves the one picked before.
+            cloud.WPTViewForm.selectedWPT = 99;
+            cloud.loadWPT(null, EventArgs.Empty);
+            string log = "";
+            PumpUntil(() => (log += db.getMessages()).Contains("GetWPTLog: 404"));
+            for (int i = 0; i < 10; i++) Application.DoEvents();
+            Assert.Equal("WPT-0001", cloud.wptJob.Number);
         }
 
         [Fact]

@@ -197,8 +197,8 @@ namespace DORRABEX.Database.Data
             weldLogViewForm.prodDetailDGV.DataSource = null; //reset to empty the dataview
             int _id = weldLogViewForm.selectedWeldLog; //get currently selected weldlog
             weldLogViewForm.prodWeldLogsId.Text = _id.ToString();
-            // A failed download is swallowed and leaves currentJob.job as it was, so the lines
-            // below show the job it held before.
+            // A failed download leaves currentJob.job as it was; the view then shows why instead
+            // of that job.
             try
             {
                 // The assignment swaps in a new JobClass, so the defect types and methods that
@@ -208,7 +208,12 @@ namespace DORRABEX.Database.Data
                 currentJob.job.pwdtypes = previous.pwdtypes;
                 currentJob.job.pwVTMethods = previous.pwVTMethods;
             }
-            catch { }
+            catch
+            {
+                weldLogViewForm.prodProjectTB.Text = "";
+                weldLogViewForm.prodInstructionsTB.Text = "Weld log " + _id + " could not be loaded\r\n" + httpDatabase.db.getMessages();
+                return;
+            }
 
             weldLogViewForm.prodInstructionsTB.Text = JsonConvert.SerializeObject(currentJob.job.weldLog, Newtonsoft.Json.Formatting.Indented);
             weldLogViewForm.prodProjectTB.Text = currentJob.job.weldLog.Project;
@@ -253,34 +258,29 @@ namespace DORRABEX.Database.Data
             var t = await httpDatabase.db.GetWeldLogsDrawing(Convert.ToInt32(jobId), 1);
             if (t != null)
             {
-                using (System.IO.MemoryStream ms = new System.IO.MemoryStream(t))
-                {
-                        Bitmap image = new Bitmap(ms);
-                        tempjob.image1 = image;      
-                }
+                // The stream stays open: GDI+ reads the bitmap from it for as long as the bitmap lives.
+                System.IO.MemoryStream ms = new System.IO.MemoryStream(t);
+                Bitmap image = new Bitmap(ms);
+                tempjob.image1 = image;
             }
 
             t = await httpDatabase.db.GetWeldLogsDrawing(Convert.ToInt32(jobId), 2);
             if (t != null)
             {
-                using (System.IO.MemoryStream ms = new System.IO.MemoryStream(t))
-                {
-                    Bitmap image = new Bitmap(ms);
-                    tempjob.image2 = image;
-                }
+                System.IO.MemoryStream ms = new System.IO.MemoryStream(t);
+                Bitmap image = new Bitmap(ms);
+                tempjob.image2 = image;
             }
 
             t = await httpDatabase.db.GetWeldLogsDrawing(Convert.ToInt32(jobId), 3);
             if (t != null)
             {
-                using (System.IO.MemoryStream ms = new System.IO.MemoryStream(t))
-                {
-                    Bitmap image = new Bitmap(ms);
-                    tempjob.image3 = image;
-                }
+                System.IO.MemoryStream ms = new System.IO.MemoryStream(t);
+                Bitmap image = new Bitmap(ms);
+                tempjob.image3 = image;
             }
-            // Each detail with a WpsId adds one entry to wpsList, in detail order; loadDetail
-            // later reads this list by detail row number.
+            // Each detail adds one entry to wpsList, in detail order, null when it has no WpsId or
+            // its specification can't be had; loadDetail later reads this list by detail row number.
             foreach (Detail d in tempjob.weldLog.Details)
             {
 
@@ -321,29 +321,34 @@ namespace DORRABEX.Database.Data
                         try
                         {
                             var wpsPDF = await httpDatabase.db.GetWPSRelatedDocsFromID(d.WpsId.ToString());
-                            System.IO.BinaryWriter writePDF = new System.IO.BinaryWriter(System.IO.File.OpenWrite(subPath + "\\" + d.WpsId.ToString() + ".pdf"));
-                            writePDF.Write((byte[])wpsPDF);
-                            writePDF.Flush();
-                            writePDF.Close();
-                            writePDF.Dispose();
+                            using (System.IO.BinaryWriter writePDF = new System.IO.BinaryWriter(System.IO.File.OpenWrite(subPath + "\\" + d.WpsId.ToString() + ".pdf")))
+                            {
+                                writePDF.Write((byte[])wpsPDF);
+                                writePDF.Flush();
+                                writePDF.Close();
+                                writePDF.Dispose();
+                            }
                         }
                         catch { }
                         wps = await httpDatabase.db.GetWPSFromID(d.WpsId.ToString());
                         // The JSON is cached under the specification ID, e.g. ID 42 gives 42.json
-                        // beside 42.pdf.
-                        using (System.IO.StreamWriter sw = new System.IO.StreamWriter(subPath +"\\"+d.WpsId.ToString()+".json"))
-                        {
-                            sw.Write(wps);
-                            sw.Close();
-                            sw.Dispose();
-                        }
+                        // beside 42.pdf; a failed request caches nothing.
+                        if (wps != null)
+                            using (System.IO.StreamWriter sw = new System.IO.StreamWriter(subPath +"\\"+d.WpsId.ToString()+".json"))
+                            {
+                                sw.Write(wps);
+                                sw.Close();
+                                sw.Dispose();
+                            }
                     }
 
                     if (wps != null)
                     {
                         tempjob.wpsList.Add(JsonConvert.DeserializeObject<WpsFull>(wps.ToString()));
                     }
+                    else tempjob.wpsList.Add(null);
                 }
+                else tempjob.wpsList.Add(null);
             }
             return tempjob;
         }
@@ -365,7 +370,7 @@ namespace DORRABEX.Database.Data
 
 
 
-            if (currentJob.job.wpsList.Count > 0)
+            if (currentJob.job.wpsList[currentJob.job.selectedDetailIndex] != null)
             {
                 WPSViewForm.prodWPSTB.Text = currentJob.job.wpsList[currentJob.job.selectedDetailIndex].WpsNumber.ToString();
                 if (currentJob.job.wpsList[currentJob.job.selectedDetailIndex] != null)
@@ -396,7 +401,7 @@ namespace DORRABEX.Database.Data
             }
             else
             {
-                // In this case the layer grid keeps whatever it showed before.
+                // A detail with no specification: the layer grid keeps whatever it showed before.
                 WPSViewForm.prodWPSTB.Text = "WPS Number not set";
             }
 
@@ -477,6 +482,8 @@ namespace DORRABEX.Database.Data
                 temp = await httpDatabase.db.GetWPTLog(wptID);
             }
             catch { temp = null; }
+            // A failed request leaves the record picked before.
+            if (temp == null) return;
             wptJob = JsonConvert.DeserializeObject<WPT>(temp);
 
 
@@ -515,12 +522,13 @@ namespace DORRABEX.Database.Data
             else
             {
                 wps = await httpDatabase.db.GetWPSFromID(wptJob.Certificate.WPSId.ToString());
-                using (System.IO.StreamWriter sw = new System.IO.StreamWriter(subPath + "\\" + wptJob.Certificate.WPSId.ToString() + ".json"))
-                {
-                    sw.Write(wps);
-                    sw.Close();
-                    sw.Dispose();
-                }
+                if (wps != null)
+                    using (System.IO.StreamWriter sw = new System.IO.StreamWriter(subPath + "\\" + wptJob.Certificate.WPSId.ToString() + ".json"))
+                    {
+                        sw.Write(wps);
+                        sw.Close();
+                        sw.Dispose();
+                    }
             }
             if (wps != null)
             {

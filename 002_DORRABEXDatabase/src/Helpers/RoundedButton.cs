@@ -31,12 +31,14 @@ namespace DORRABEX.Database.Helpers
             float diameter1 = 1.75f;
             base.OnPaint(e);
             RectangleF rect = new RectangleF(0, 0, Width, Height);
-            GraphicsPath graphPath = GetRoundPath(rect, radius1);
-            this.Region = new System.Drawing.Region(graphPath);
-            using (Pen pen = new Pen(System.Drawing.Color.Silver, diameter1))
+            using (GraphicsPath graphPath = GetRoundPath(rect, radius1))
             {
-                pen.Alignment = PenAlignment.Inset;
-                e.Graphics.DrawPath(pen, graphPath);
+                this.Region = new System.Drawing.Region(graphPath);
+                using (Pen pen = new Pen(System.Drawing.Color.Silver, diameter1))
+                {
+                    pen.Alignment = PenAlignment.Inset;
+                    e.Graphics.DrawPath(pen, graphPath);
+                }
             }
         }
     }
