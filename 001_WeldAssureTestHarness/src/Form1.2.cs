@@ -102,7 +102,7 @@ namespace Weld_Assure_Test_Harness
             return true;
         }
 
-        async private void WPTSendLayer(WPT wpt, int layer)
+        async private Task WPTSendLayer(WPT wpt, int layer)
         {
             checkLoginStatus();
             if (!cloud.httpDatabase.db.LoginResponse())
@@ -148,7 +148,7 @@ namespace Weld_Assure_Test_Harness
                     prodALXPrinter.AppendText(layerString + "\r\n");
                     MyHeartbeat.SetHeartbeatWeldingParams(1, (float)Math.Round(amps), (float)Math.Round(volts, 1), (float)timeCode, true);
                 }
-                Thread.Sleep(100);
+                await Task.Delay(100);
             }
             ampsAvg = ampsAvg / 90;
             voltsAvg = voltsAvg / 90;
@@ -240,13 +240,13 @@ namespace Weld_Assure_Test_Harness
         {
             productionSetupForm();
         }
-        private void prodWeldLayerBtn_Click(object sender, EventArgs e)
+        private async void prodWeldLayerBtn_Click(object sender, EventArgs e)
         {
 
             this.Enabled = false;
             if (productionRB.Checked)
             {
-                prodSendLayer(prodLayerTypeCB.SelectedItem.ToString(), Convert.ToInt32(prodRunNumberTB.Text));
+                await prodSendLayer(prodLayerTypeCB.SelectedItem.ToString(), Convert.ToInt32(prodRunNumberTB.Text));
                 prodRunNumberTB.Text = (Convert.ToInt32(prodRunNumberTB.Text) + 1).ToString();
             }
             else if (procedureRB.Checked)
@@ -254,7 +254,7 @@ namespace Weld_Assure_Test_Harness
             
             else if (welderQualsRB.Checked)
             {
-                WPTSendLayer(cloud.wptJob,Convert.ToInt32(prodRunNumberTB.Text));
+                await WPTSendLayer(cloud.wptJob,Convert.ToInt32(prodRunNumberTB.Text));
                 prodRunNumberTB.Text = (Convert.ToInt32(prodRunNumberTB.Text) + 1).ToString();
             }
             this.Enabled = true;

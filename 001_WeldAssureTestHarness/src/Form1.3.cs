@@ -6,6 +6,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Runtime.ExceptionServices;
+using System.Security.Cryptography;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using DORRABEX.Database.Data;
@@ -127,7 +129,8 @@ namespace Weld_Assure_Test_Harness
 
 		private void button14_Click(object sender, EventArgs e)
 		{
-			var layerFilter = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].Techniques[0].Welds[0].Layers.Where(x => x.WpsLayerType.ToString() == prodLayerTypeCB.Text && x.FillerMetalType.ToString() == cloud.currentJob.job.selectedFillerType && x.FillerMetalSize.Metric == cloud.currentJob.job.selectedFillerDia).ToList();
+			var layerFilter = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].Techniques[0].Welds[0].Layers.Where(x => x.WpsLayerType.Description == prodLayerTypeCB.Text && x.FillerMetalType.ToString() == cloud.currentJob.job.selectedFillerType && x.FillerMetalSize.Metric == cloud.currentJob.job.selectedFillerDia).ToList();
+			if (layerFilter.Count == 0) return;
 
 			String start = layerFilter.First().CurrentRangeStart.ToString();
 			String end = layerFilter.First().CurrentRangeEnd.ToString();
@@ -232,7 +235,7 @@ namespace Weld_Assure_Test_Harness
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             Properties.Settings.Default.userName = _username;
-            Properties.Settings.Default.password = _password;
+            Properties.Settings.Default.password = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(_password), null, DataProtectionScope.CurrentUser));
             Properties.Settings.Default.serverName = serverTB.Text;
             Properties.Settings.Default.rfid = _rfid;
             Properties.Settings.Default.siteID = siteCB.SelectedIndex;
@@ -256,8 +259,8 @@ namespace Weld_Assure_Test_Harness
 
         private void button18_Click(object sender, EventArgs e)
         {
-            DatabaseDiagnostics diagForm = new DatabaseDiagnostics();
-            diagForm.ShowDialog();
+            using (DatabaseDiagnostics diagForm = new DatabaseDiagnostics())
+                diagForm.ShowDialog();
         }
 
         private void productionRB_CheckedChanged(object sender, EventArgs e)
@@ -293,7 +296,7 @@ namespace Weld_Assure_Test_Harness
             
             prodWPSPositionTB.Text = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].WeldingPositions.First().WeldingPositionGrooveType.Asme;
             prodLayerTypeCB.Items.Clear();
-            foreach (var x in cloud.currentJob.job.wpsList.First().Techniques.First().Welds)
+            foreach (var x in cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].Techniques.First().Welds)
             {
                 foreach (var y in x.Layers)
                 {
@@ -302,7 +305,7 @@ namespace Weld_Assure_Test_Harness
             }
             try
             {
-                prodLayerTypeCB.SelectedIndex = 1;
+                if (prodLayerTypeCB.Items.Count > 1) prodLayerTypeCB.SelectedIndex = 1;
                 prodLayerTypeCB.SelectedIndex = 0;
             }
             catch { }

@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -32,7 +34,16 @@ namespace Weld_Assure_Test_Harness
             siteCB.SelectedIndex = Properties.Settings.Default.siteID;
             weldTypeCB.SelectedIndex = Properties.Settings.Default.weldTypeID;
             _username = Properties.Settings.Default.userName;
-            _password = Properties.Settings.Default.password;
+            // The password is kept encrypted for this user (see Form1_FormClosing); a value that
+            // can't be read, such as none saved yet, leaves it empty.
+            try
+            {
+                _password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(Properties.Settings.Default.password), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception ex) when (ex is FormatException || ex is CryptographicException)
+            {
+                _password = "";
+            }
             _rfid = Properties.Settings.Default.rfid;
             _alxName = "SIM: " + _username;
 
@@ -140,6 +151,7 @@ namespace Weld_Assure_Test_Harness
                 return;
             }
 
+            this.Enabled = false;
             await postHeader(layertype, layer);
 
             timeCode = 0;
@@ -243,6 +255,7 @@ namespace Weld_Assure_Test_Harness
 
             alxPrinter.Text = "";                                  
             alxPrinter.AppendText(JsonConvert.SerializeObject(cloud.currentJob.completeWeldData, JSONHelpers.Settings) + "\r\n");
+            this.Enabled = true;
 
             
         }
@@ -269,7 +282,7 @@ namespace Weld_Assure_Test_Harness
             
             prodWPSPositionTB.Text = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].WeldingPositions.First().WeldingPositionGrooveType.Asme;
             prodLayerTypeCB.Items.Clear();
-            foreach (Weld w in cloud.currentJob.job.wpsList.First().Techniques.First().Welds)
+            foreach (Weld w in cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].Techniques.First().Welds)
             {
                 foreach (Layer l in w.Layers)
                 {
@@ -282,7 +295,7 @@ namespace Weld_Assure_Test_Harness
            
             try
             {
-                prodLayerTypeCB.SelectedIndex = 1;
+                if (prodLayerTypeCB.Items.Count > 1) prodLayerTypeCB.SelectedIndex = 1;
                 prodLayerTypeCB.SelectedIndex = 0;
             }
             catch { }
@@ -441,10 +454,16 @@ namespace Weld_Assure_Test_Harness
             cloud.currentJob.weldHeader.SerialNumber = cloud.currentJob.job.weldLog.SerialNumber;
             cloud.currentJob.weldHeader.ReportNumber = cloud.currentJob.job.weldLog.ReportNumber;
             cloud.currentJob.weldHeader.WeldLogId = cloud.currentJob.job.weldLog.Id;
-            if (cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[0] != null) cloud.currentJob.weldHeader.GasShielding = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[0].GasType;
-            cloud.currentJob.weldHeader.GasFlow = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[0].FlowRateMin.ToString() + " - " + cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[0].FlowRateMax.ToString() + cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[0].FlowrateUnits.Description;
-            if (cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[1] != null) cloud.currentJob.weldHeader.GasBacking = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[1].GasType;
-            cloud.currentJob.weldHeader.BackFlow = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[1].FlowRateMin.ToString() + " - " + cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[1].FlowRateMax.ToString() + cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[1].FlowrateUnits.Description;
+            if (cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages.Count > 0)
+            {
+                cloud.currentJob.weldHeader.GasShielding = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[0].GasType;
+                cloud.currentJob.weldHeader.GasFlow = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[0].FlowRateMin.ToString() + " - " + cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[0].FlowRateMax.ToString() + cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[0].FlowrateUnits.Description;
+            }
+            if (cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages.Count > 1)
+            {
+                cloud.currentJob.weldHeader.GasBacking = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[1].GasType;
+                cloud.currentJob.weldHeader.BackFlow = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[1].FlowRateMin.ToString() + " - " + cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[1].FlowRateMax.ToString() + cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[1].FlowrateUnits.Description;
+            }
             cloud.currentJob.weldHeader.Polarity = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].ElectricalCharacteristics.First().PolarityType.ASMEValue;
             cloud.currentJob.weldHeader.PolarityId = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].ElectricalCharacteristics.First().PolarityTypeId;
             cloud.currentJob.weldHeader.Current = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].ElectricalCharacteristics.First().CurrentType.Description;
@@ -479,7 +498,7 @@ namespace Weld_Assure_Test_Harness
             return true;
         }
 
-        private async void prodSendLayer(string layertype, int layer)
+        private async Task prodSendLayer(string layertype, int layer)
         {
             checkLoginStatus();
 
@@ -542,7 +561,7 @@ namespace Weld_Assure_Test_Harness
                 prodALXPrinter.AppendText(layerString  + "\r\n");
                 MyHeartbeat.SetHeartbeatWeldingParams(1, (float)(Math.Round(amps, 0)), (float)(Math.Round(volts, 1)), (float)timeCode, true);
 
-                Thread.Sleep(100);
+                await Task.Delay(100);
 
             }
 

@@ -128,7 +128,11 @@ namespace WeldAssure.Tests
         {
             Control<Button>("prodWeldLayerBtn").PerformClick();
             TextBox printer = Control<TextBox>("prodALXPrinter");
-            PumpUntil(() => printer.Text.Contains("\"HeatResult\": \"PASS\""), 40000);
+            // The readings show as they come, and no second layer can be started meanwhile.
+            PumpUntil(() => printer.Lines.Count(l => l.EndsWith(" -")) > 1);
+            Assert.InRange(printer.Lines.Count(l => l.EndsWith(" -")), 2, 89);
+            Assert.False(form.Enabled);
+            PumpUntil(() => printer.Text.Contains("\"HeatResult\": \"PASS\"") && form.Enabled, 40000);
             return JObject.Parse(printer.Text);
         }
 
@@ -147,20 +151,31 @@ namespace WeldAssure.Tests
         }
 
         [Fact]
-        public void StartAndCloseKeepTheSettings()
+        public void StartAndCloseKeepTheSettingsWithThePasswordUnreadable()
         {
-            Start();
+            StartLoggedIn();
             Control<TextBox>("serverTB").Text = Server + "/";
             Control<ComboBox>("siteCB").SelectedIndex = 2;
             Control<ComboBox>("weldTypeCB").SelectedIndex = 1;
             form.Close();
             // Read the saved settings back from their file, as a new start of the program does.
-            ((ApplicationSettingsBase)typeof(Form1).Assembly.GetType("Weld_Assure_Test_Harness.Properties.Settings").GetProperty("Default").GetValue(null)).Reload();
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(Form1).Assembly.GetType("Weld_Assure_Test_Harness.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings.Reload();
+            Assert.DoesNotContain("weld123", (string)settings["password"]);
 
             form = new Form1();
             Assert.Equal(Server + "/", Control<TextBox>("serverTB").Text);
             Assert.Equal(2, Control<ComboBox>("siteCB").SelectedIndex);
             Assert.Equal("AUTOMATIC", Control<ComboBox>("weldTypeCB").Text);
+            string offered = null;
+            WhenShown<DatabaseLoginForm>(d =>
+            {
+                offered = d.passwordTB.Text;
+                d.cancelBtn.PerformClick();
+            });
+            form.Show();
+            Click("connectionPage", "loginBtn");
+            Assert.Equal("weld123", offered);
         }
 
         [Fact]
@@ -199,6 +214,18 @@ namespace WeldAssure.Tests
             AssertWithin(layer, "Amps1", 90, 110);
             AssertWithin(layer, "Volts1", 9, 13);
             AssertWithin(layer, "TravelSpeed1", 60, 80);
+            Assert.Equal("Argon", (string)layer["GasBacking"]);
+
+            // A specification with a shielding gas alone.
+            ClickRow(Shown<WeldLogView>().prodDetailDGV, 1);
+            PumpUntil(() => Control<TextBox>("prodWPSNoTB").Text == "WPS-002");
+            Select("prodLayerTypeCB", "FILL");
+            Select("prodWeldLayerProcessCB", "GMAW");
+            Select("prodPositionsCB", "4G");
+            layer = WeldAndReadLayer();
+            Assert.Equal("Ar/CO2", (string)layer["GasShielding"]);
+            Assert.Null((string)layer["GasBacking"]);
+            AssertWithin(layer, "Amps1", 180, 220);
         }
 
         [Fact]
