@@ -4,9 +4,9 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 PORT="${CLOUD_STUB_PORT:-5080}"
-[ -e 001_WeldAssureTestHarness/src/bin/Debug/net48/WeldAssureTestHarness.exe ] && [ -e stubs/CloudStub/bin/Debug/net48/CloudStub.exe ] \
+[ -e WeldAssureTestHarness/bin/Debug/net48/WeldAssureTestHarness.exe ] && [ -e stubs/CloudStub/bin/Debug/net48/CloudStub.exe ] \
   || dotnet build WeldAssure.sln -nologo -v quiet
 mono stubs/CloudStub/bin/Debug/net48/CloudStub.exe "$PORT" &
 STUB=$!
 trap 'kill $STUB 2>/dev/null || true' EXIT
-MONO_IOMAP=all mono 001_WeldAssureTestHarness/src/bin/Debug/net48/WeldAssureTestHarness.exe
+MONO_IOMAP=all mono WeldAssureTestHarness/bin/Debug/net48/WeldAssureTestHarness.exe
