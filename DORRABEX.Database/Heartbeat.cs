@@ -24,7 +24,7 @@ namespace DORRABEX.Database
         public string _site;
         public Data.Database connection = new Data.Database();
 
-        public async void SetHeartbeatLogin(string server, string username, string password, string rfid, string site)
+        public void SetHeartbeatLogin(string server, string username, string password, string rfid, string site)
         {
             _server = server;
             _username = username;
@@ -63,7 +63,7 @@ namespace DORRABEX.Database
         }
         public void SetInterval(int interval)
         {
-            t.Interval = (interval);
+            t.Interval = interval;
         }
         public void Stop()
         {

@@ -228,7 +228,7 @@ namespace Weld_Assure_Test_Harness
 			welderQualsRB.Checked = true;
             waitbar.Visible = true;
             cloud.loadWPTs();
-            ((Form)cloud.WPTViewForm).Show();
+            cloud.WPTViewForm.Show();
             waitbar.Visible = false;
         }
 
@@ -254,7 +254,7 @@ namespace Weld_Assure_Test_Harness
 
         private void showWPSBtn_Click(object sender, EventArgs e)
         {
-            ((Form)cloud.WPSViewForm).Show();
+            cloud.WPSViewForm.Show();
         }
 
         private void button18_Click(object sender, EventArgs e)
@@ -283,12 +283,12 @@ namespace Weld_Assure_Test_Harness
 
         private void button21_Click(object sender, EventArgs e)
         {
-            ((Form)cloud.WPTViewForm).Show();
+            cloud.WPTViewForm.Show();
         }
 
         private void button20_Click_1(object sender, EventArgs e)
         {
-            ((Form)cloud.weldLogViewForm).Show();
+            cloud.weldLogViewForm.Show();
         }
 
         private void weldWPT_Click(object sender, EventArgs e)
@@ -375,7 +375,7 @@ namespace Weld_Assure_Test_Harness
 
 		private async void button16_Click_1(object sender, EventArgs e)
 		{
-			String wpsList = (String)await cloud.httpDatabase.db.GetWPSList();
+			String wpsList = await cloud.httpDatabase.db.GetWPSList();
 			
 			List<WPSList> WPSLs = JsonConvert.DeserializeObject<List<WPSList>>(wpsList);
 			

@@ -71,8 +71,8 @@ namespace Weld_Assure_Test_Harness
                 pLayer.BackFlow = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[2].FlowRateMin.ToString() + " - " + cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[2].FlowRateMax.ToString() + cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].GasUsages[2].FlowrateUnits.Description;
             }
             pLayer.PolarityId = 2;
-            pLayer.Polarity = (from rec in cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].ElectricalCharacteristics select rec).First().PolarityType.ASMEValue;
-            pLayer.Current = (from rec in cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].ElectricalCharacteristics select rec).First().CurrentType.Description;
+            pLayer.Polarity = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].ElectricalCharacteristics.First().PolarityType.ASMEValue;
+            pLayer.Current = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].ElectricalCharacteristics.First().CurrentType.Description;
             pLayer.PipeId = "128";
             pLayer.WallThickness = "0";
             pLayer.ChuckDiameter = "0";
@@ -130,24 +130,22 @@ namespace Weld_Assure_Test_Harness
             while (timeCode < 90)
             {
                 timeCode = timeCode + 1;
-                {
-                    float amps = nomAmps + NextFloat(r, 3);
-                    float volts = nomVolts + NextFloat(r, 1);
-                    float travel = nomTravel + NextFloat(r, 3);
-                    ampsMin = Math.Min(ampsMin, amps);
-                    ampsMax = Math.Max(ampsMax, amps);
-                    ampsAvg = ampsAvg + amps;
-                    voltsMin = Math.Min(voltsMin, volts);
-                    voltsMax = Math.Max(voltsMax, volts);
-                    voltsAvg = voltsAvg + volts;
-                    travelMin = Math.Min(travelMin, travel);
-                    travelMax = Math.Max(travelMax, travel);
-                    travelAvg = travelAvg + travel;
-                    layerString = "000.0 0000 00.00 00.00 " + travel.ToString("0.0") + " 00.00 250.00 250.00 00.0 00.0 " + volts.ToString("000.0") + " " + amps.ToString("0") + " " + timeCode.ToString("0.0") + " -";
-                    cloud.currentJob.completeWeldData.RawData.Add(layerString);
-                    prodALXPrinter.AppendText(layerString + "\r\n");
-                    MyHeartbeat.SetHeartbeatWeldingParams(1, (float)Math.Round(amps), (float)Math.Round(volts, 1), (float)timeCode, true);
-                }
+                float amps = nomAmps + NextFloat(r, 3);
+                float volts = nomVolts + NextFloat(r, 1);
+                float travel = nomTravel + NextFloat(r, 3);
+                ampsMin = Math.Min(ampsMin, amps);
+                ampsMax = Math.Max(ampsMax, amps);
+                ampsAvg = ampsAvg + amps;
+                voltsMin = Math.Min(voltsMin, volts);
+                voltsMax = Math.Max(voltsMax, volts);
+                voltsAvg = voltsAvg + volts;
+                travelMin = Math.Min(travelMin, travel);
+                travelMax = Math.Max(travelMax, travel);
+                travelAvg = travelAvg + travel;
+                layerString = "000.0 0000 00.00 00.00 " + travel.ToString("0.0") + " 00.00 250.00 250.00 00.0 00.0 " + volts.ToString("000.0") + " " + amps.ToString("0") + " " + timeCode.ToString("0.0") + " -";
+                cloud.currentJob.completeWeldData.RawData.Add(layerString);
+                prodALXPrinter.AppendText(layerString + "\r\n");
+                MyHeartbeat.SetHeartbeatWeldingParams(1, (float)Math.Round(amps), (float)Math.Round(volts, 1), timeCode, true);
                 await Task.Delay(100);
             }
             ampsAvg = ampsAvg / 90;
@@ -188,7 +186,7 @@ namespace Weld_Assure_Test_Harness
             cloud.currentJob.completeWeldData.PowerAvg = Math.Round(ampsAvg * voltsAvg, 1);
             cloud.currentJob.completeWeldData.PowerMax = Math.Round(ampsMax * voltsMax, 1);
             // we need this for psi-dr
-            cloud.currentJob.completeWeldData.Rol = (double)cloud.currentJob.completeWeldData.TravelSpeed1Avg * 1.5;
+            cloud.currentJob.completeWeldData.Rol = cloud.currentJob.completeWeldData.TravelSpeed1Avg * 1.5;
             cloud.currentJob.completeWeldData.ArcTime = timeCode;
             cloud.currentJob.completeWeldData.Energy = Math.Round(cloud.currentJob.completeWeldData.PowerAvg * cloud.currentJob.completeWeldData.ArcTime, 1);
             //This is for future PSI and DR data needs.  
@@ -201,27 +199,27 @@ namespace Weld_Assure_Test_Harness
             cloud.currentJob.completeWeldData.Travel = 0;
             cloud.currentJob.completeWeldData.ArcStart = starttim;
             cloud.currentJob.completeWeldData.ArcEnd = starttim.AddSeconds(90);
-            cloud.currentJob.completeWeldData.CycleDuration = (DateTime.Now - ((WeldLogLayer)cloud.currentJob.completeWeldData).StartDate);
+            cloud.currentJob.completeWeldData.CycleDuration = DateTime.Now - cloud.currentJob.completeWeldData.StartDate;
             cloud.currentJob.completeWeldData.ElapsedDuration = cloud.currentJob.completeWeldData.CycleDuration;
             cloud.currentJob.completeWeldData.HeatResult = "PASS";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).WeldDepositThickness = "3.1";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).Complete = true;
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).DirectRemoteVisualControl = "N/A";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).GTAWAutomaticVoltageControl = "N/A";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).AutomaticJointTracking = "N/A";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).SingleOrMultiplePassPerSide = "Multiple";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).ShieldingGasFlux = "With";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).ConsumableType = "";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).FillerMetalDesignation = prodAWSClassTB.Text;
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).FillerMetalClassification = prodAWSClassTB.Text;
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).FillerMetalGroup = "-";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).FillerMetalVariety = "Bare (Solid)";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).FNumber = "6";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).FillerMetalSpecification = "5.9";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).Backing = "Without";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).GasBacking = "None";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).Units = "Metric";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).Progression = "Uphill";
+            cloud.currentJob.completeWeldData.WeldDepositThickness = "3.1";
+            cloud.currentJob.completeWeldData.Complete = true;
+            cloud.currentJob.completeWeldData.DirectRemoteVisualControl = "N/A";
+            cloud.currentJob.completeWeldData.GTAWAutomaticVoltageControl = "N/A";
+            cloud.currentJob.completeWeldData.AutomaticJointTracking = "N/A";
+            cloud.currentJob.completeWeldData.SingleOrMultiplePassPerSide = "Multiple";
+            cloud.currentJob.completeWeldData.ShieldingGasFlux = "With";
+            cloud.currentJob.completeWeldData.ConsumableType = "";
+            cloud.currentJob.completeWeldData.FillerMetalDesignation = prodAWSClassTB.Text;
+            cloud.currentJob.completeWeldData.FillerMetalClassification = prodAWSClassTB.Text;
+            cloud.currentJob.completeWeldData.FillerMetalGroup = "-";
+            cloud.currentJob.completeWeldData.FillerMetalVariety = "Bare (Solid)";
+            cloud.currentJob.completeWeldData.FNumber = "6";
+            cloud.currentJob.completeWeldData.FillerMetalSpecification = "5.9";
+            cloud.currentJob.completeWeldData.Backing = "Without";
+            cloud.currentJob.completeWeldData.GasBacking = "None";
+            cloud.currentJob.completeWeldData.Units = "Metric";
+            cloud.currentJob.completeWeldData.Progression = "Uphill";
 
             await cloud.httpDatabase.db.PostCompleteLayer(cloud.currentJob.completeWeldData);
             prodALXPrinter.Text = "";

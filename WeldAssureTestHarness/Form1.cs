@@ -168,7 +168,7 @@ namespace Weld_Assure_Test_Harness
             float travelAvg = 0;
             Random r = new Random();
 
-            MyHeartbeat.SetHeartbeatInfo(cloud.httpDatabase.db.getLoggedInUserName(), "", _alxName, 1, (int)siteCB.SelectedIndex + 1,"","procedure");
+            MyHeartbeat.SetHeartbeatInfo(cloud.httpDatabase.db.getLoggedInUserName(), "", _alxName, 1, siteCB.SelectedIndex + 1,"","procedure");
 
             while (timeCode < 90)
             {
@@ -186,10 +186,10 @@ namespace Weld_Assure_Test_Harness
                 travelMax = Math.Max(travelMax, travel);
                 travelAvg += travel;
 
-                cloud.currentJob.completeWeldData.RawData.Add(cloud.currentJob.generateLayerString( 0, 0, 0, 0, travel, 0, 250, 250, 0, 0, volts, amps, (float)timeCode, "-"));
-                MyHeartbeat.SetHeartbeatWeldingParams(1,(float)(Math.Round(amps, 0)),(float)(Math.Round(volts, 1)), (float)timeCode, true);
+                cloud.currentJob.completeWeldData.RawData.Add(cloud.currentJob.generateLayerString( 0, 0, 0, 0, travel, 0, 250, 250, 0, 0, volts, amps, timeCode, "-"));
+                MyHeartbeat.SetHeartbeatWeldingParams(1,(float)(Math.Round(amps, 0)),(float)(Math.Round(volts, 1)), timeCode, true);
 
-                alxPrinter.AppendText(cloud.currentJob.generateLayerString(0, 0, 0, 0, travel, 0, 250, 250, 0, 0, volts, amps, (float)timeCode, "-") + "\r\n");
+                alxPrinter.AppendText(cloud.currentJob.generateLayerString(0, 0, 0, 0, travel, 0, 250, 250, 0, 0, volts, amps, timeCode, "-") + "\r\n");
             }
 
             MyHeartbeat.SetHeartbeatWeldingParams(1, 0,0 ,0, false);
@@ -244,12 +244,12 @@ namespace Weld_Assure_Test_Harness
             cloud.currentJob.completeWeldData.Travel = 0;
             cloud.currentJob.completeWeldData.ArcStart = starttim ;
             cloud.currentJob.completeWeldData.ArcEnd = starttim.AddSeconds(90);
-            cloud.currentJob.completeWeldData.CycleDuration = DateTime.Now - ((WeldLogLayer)cloud.currentJob.completeWeldData).StartDate;
+            cloud.currentJob.completeWeldData.CycleDuration = DateTime.Now - cloud.currentJob.completeWeldData.StartDate;
             cloud.currentJob.completeWeldData.ElapsedDuration = cloud.currentJob.completeWeldData.CycleDuration;
             cloud.currentJob.completeWeldData.HeatResult = "PASS";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).Complete = true;
+            cloud.currentJob.completeWeldData.Complete = true;
 
-            await (cloud.httpDatabase.db.PostCompleteLayer(cloud.currentJob.completeWeldData) );
+            await cloud.httpDatabase.db.PostCompleteLayer(cloud.currentJob.completeWeldData);
 
             logOutputTB.AppendText(cloud.httpDatabase.db.getMessages());
 
@@ -375,7 +375,7 @@ namespace Weld_Assure_Test_Harness
             wms.WPARNumber = pqrNoTB.Text;
             wms.SiteId = siteCB.SelectedIndex + 1;
 
-            await (cloud.httpDatabase.db.PostWMSCompleted(wms));
+            await cloud.httpDatabase.db.PostWMSCompleted(wms);
 
             logOutputTB.AppendText(cloud.httpDatabase.db.getMessages());
 
@@ -511,11 +511,11 @@ namespace Weld_Assure_Test_Harness
 
             if (prodWeldProjectTB.Text == "WPT")
             {
-                MyHeartbeat.SetHeartbeatInfo(cloud.httpDatabase.db.getLoggedInUserName(), "", _alxName, 1, (int)siteCB.SelectedIndex + 1, "", "WPT");
+                MyHeartbeat.SetHeartbeatInfo(cloud.httpDatabase.db.getLoggedInUserName(), "", _alxName, 1, siteCB.SelectedIndex + 1, "", "WPT");
             }
             else
             {
-                MyHeartbeat.SetHeartbeatInfo(cloud.httpDatabase.db.getLoggedInUserName(), "", _alxName, 1, (int)siteCB.SelectedIndex + 1, "", "Production");
+                MyHeartbeat.SetHeartbeatInfo(cloud.httpDatabase.db.getLoggedInUserName(), "", _alxName, 1, siteCB.SelectedIndex + 1, "", "Production");
             }
 
 
@@ -553,13 +553,13 @@ namespace Weld_Assure_Test_Harness
                 travelMax = Math.Max(travelMax, travel);
                 travelAvg += travel;
 
-                string layerString = cloud.currentJob.generateLayerString(0, 0, 0, 0, travel, 0, 250, 250, 0, 0, volts, amps, (float)timeCode, "-");
+                string layerString = cloud.currentJob.generateLayerString(0, 0, 0, 0, travel, 0, 250, 250, 0, 0, volts, amps, timeCode, "-");
                 cloud.currentJob.completeWeldData.RawData.Add(layerString);
                 prodLogOutputTB.AppendText(cloud.httpDatabase.db.getMessages());
                 prodLogOutputTB.ScrollToCaret();
 
                 prodALXPrinter.AppendText(layerString  + "\r\n");
-                MyHeartbeat.SetHeartbeatWeldingParams(1, (float)(Math.Round(amps, 0)), (float)(Math.Round(volts, 1)), (float)timeCode, true);
+                MyHeartbeat.SetHeartbeatWeldingParams(1, (float)(Math.Round(amps, 0)), (float)(Math.Round(volts, 1)), timeCode, true);
 
                 await Task.Delay(100);
 
@@ -615,12 +615,12 @@ namespace Weld_Assure_Test_Harness
             cloud.currentJob.completeWeldData.Travel = 0;
             cloud.currentJob.completeWeldData.ArcStart = starttim;
             cloud.currentJob.completeWeldData.ArcEnd = starttim.AddSeconds(90);
-            cloud.currentJob.completeWeldData.CycleDuration = DateTime.Now - ((WeldLogLayer)cloud.currentJob.completeWeldData).StartDate;
+            cloud.currentJob.completeWeldData.CycleDuration = DateTime.Now - cloud.currentJob.completeWeldData.StartDate;
             cloud.currentJob.completeWeldData.ElapsedDuration = cloud.currentJob.completeWeldData.CycleDuration;
             cloud.currentJob.completeWeldData.HeatResult = "PASS";
-            ((WeldLogLayer)cloud.currentJob.completeWeldData).Complete = true;
+            cloud.currentJob.completeWeldData.Complete = true;
 
-            await (cloud.httpDatabase.db.PostCompleteLayer(cloud.currentJob.completeWeldData));
+            await cloud.httpDatabase.db.PostCompleteLayer(cloud.currentJob.completeWeldData);
 
             prodLogOutputTB.AppendText(cloud.httpDatabase.db.getMessages());
 

@@ -32,7 +32,7 @@ namespace DORRABEX.Database.Data
             if (token is JValue)
             {
                 var childNode = inTreeNode.Nodes[inTreeNode.Nodes.Add(new TreeNode(token.ToString()))];
-                childNode.Tag = (JValue)token;
+                childNode.Tag = token;
             }
             else if (token is JObject)
             {

@@ -191,9 +191,9 @@ namespace DORRABEX.Database.Data
             }
             // Old drawings and details are cleared first so they aren't shown beside the new log
             // while it downloads.
-            weldLogViewForm.prodP1.Image = null; ;
-            weldLogViewForm.prodP2.Image = null; ;
-            weldLogViewForm.prodP3.Image = null; ;
+            weldLogViewForm.prodP1.Image = null;
+            weldLogViewForm.prodP2.Image = null;
+            weldLogViewForm.prodP3.Image = null;
             weldLogViewForm.prodDetailDGV.DataSource = null; //reset to empty the dataview
             int _id = weldLogViewForm.selectedWeldLog; //get currently selected weldlog
             weldLogViewForm.prodWeldLogsId.Text = _id.ToString();
@@ -289,11 +289,7 @@ namespace DORRABEX.Database.Data
                 string folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
                 string subPath = System.IO.Path.Combine(folder, "WA Sim", "WPS");
 
-                if (System.IO.Directory.Exists(subPath))
-                {
-
-                }
-                else
+                if (!System.IO.Directory.Exists(subPath))
                 {
                     System.IO.Directory.CreateDirectory(subPath);
                 }
@@ -344,7 +340,7 @@ namespace DORRABEX.Database.Data
 
                     if (wps != null)
                     {
-                        tempjob.wpsList.Add(JsonConvert.DeserializeObject<WpsFull>(wps.ToString()));
+                        tempjob.wpsList.Add(JsonConvert.DeserializeObject<WpsFull>(wps));
                     }
                     else tempjob.wpsList.Add(null);
                 }
@@ -405,9 +401,8 @@ namespace DORRABEX.Database.Data
                 WPSViewForm.prodWPSTB.Text = "WPS Number not set";
             }
 
-            EventArgs myArgs = new EventArgs();
             // Raised after the forms are updated, so listeners see the new selection.
-            detailSelected?.Invoke(this, myArgs);
+            detailSelected?.Invoke(this, new EventArgs());
         }
 
 
@@ -473,8 +468,7 @@ namespace DORRABEX.Database.Data
             {
                 return;
             }
-            int _id = WPTViewForm.selectedWPT;
-            int wptID = Convert.ToInt32(_id);
+            int wptID = WPTViewForm.selectedWPT;
             
             string temp;
             // Any request failure is turned into null.
@@ -498,11 +492,7 @@ namespace DORRABEX.Database.Data
             string folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
             string subPath = System.IO.Path.Combine(folder, "WA Sim", "WPS");
 
-            if (System.IO.Directory.Exists(subPath))
-            {
-
-            }
-            else
+            if (!System.IO.Directory.Exists(subPath))
             {
                 System.IO.Directory.CreateDirectory(subPath);
             }
@@ -535,7 +525,7 @@ namespace DORRABEX.Database.Data
                 // The list is cleared first, so the tree and layers below read this record's own
                 // specification as the list's first entry.
                 currentJob.job.wpsList.Clear();
-                currentJob.job.wpsList.Add(JsonConvert.DeserializeObject<WpsFull>(wps.ToString()));
+                currentJob.job.wpsList.Add(JsonConvert.DeserializeObject<WpsFull>(wps));
                 currentJob.job.selectedDetailIndex = 0;    //store detail selected i.e. row
             }
 
@@ -557,8 +547,7 @@ namespace DORRABEX.Database.Data
                     }
             }
             WPSViewForm.wpsLayersDGV.DataSource = currentJob.job.selectedWPSLayers;
-            EventArgs myArgs = new EventArgs();
-            wptSelected?.Invoke(this, myArgs);
+            wptSelected?.Invoke(this, new EventArgs());
 
         }
 
@@ -579,10 +568,9 @@ namespace DORRABEX.Database.Data
             if (tempLoginResponse != null)
             {
                 List<WMSList> wmsLists = JsonConvert.DeserializeObject<List<WMSList>>(tempLoginResponse);
-                List<WMSList> filteredList = wmsLists.ToList();
                 // The match is case-sensitive, so a status of "Approved for welding" would be
                 // dropped.
-                filteredList = filteredList.Where(x => x.Status.Contains("Approved For Welding")).ToList();
+                List<WMSList> filteredList = wmsLists.Where(x => x.Status.Contains("Approved For Welding")).ToList();
                 WPARViewForm.wmsDGV.DataSource = filteredList;
                 WPARViewForm.wmsDGV.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 WPARViewForm.wmsDGV.MultiSelect = false;
@@ -608,8 +596,7 @@ namespace DORRABEX.Database.Data
                 JToken root = JToken.Parse(JsonConvert.SerializeObject(wparJob, Newtonsoft.Json.Formatting.Indented));
                 Helpers.DisplayTreeView(root, wparJob.WPARNumber, WPARViewForm.wparTV);
             }
-            EventArgs myArgs = new EventArgs();
-            wparSelected?.Invoke(this, myArgs);
+            wparSelected?.Invoke(this, new EventArgs());
 
         }
     }

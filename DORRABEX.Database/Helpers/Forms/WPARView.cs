@@ -44,13 +44,9 @@ namespace DORRABEX.Database.Helpers.Forms
                 return;
             }
      
-            var idCell = wmsDGV.Rows[e.RowIndex].Cells[0].Value;
-
             selectedWPAR = wmsDGV.Rows[e.RowIndex].Cells[0].Value.ToString();
 
-            EventArgs ea = new EventArgs();
-
-            if (wparSelected != null) wparSelected(this, ea);
+            if (wparSelected != null) wparSelected(this, new EventArgs());
         }
 
         private void sendLayer1_Click(object sender, EventArgs e)

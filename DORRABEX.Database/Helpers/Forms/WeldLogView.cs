@@ -45,9 +45,7 @@ namespace DORRABEX.Database.Helpers.Forms
             var idCell = weldLogsDGV.Rows[e.RowIndex].Cells[0].Value;
             selectedWeldLog = Convert.ToInt32(idCell.ToString());
 
-            EventArgs ea = new EventArgs();
-
-            if (weldLogSelected != null) weldLogSelected(this, ea);
+            if (weldLogSelected != null) weldLogSelected(this, new EventArgs());
         }
 
         private void prodDetailDGV_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -59,9 +57,7 @@ namespace DORRABEX.Database.Helpers.Forms
 
             selectedDetail = e.RowIndex;
 
-            EventArgs ea = new EventArgs();
-
-            if (detailSelected != null) detailSelected(this, ea);
+            if (detailSelected != null) detailSelected(this, new EventArgs());
         }
 
         private void prodP1_Click(object sender, EventArgs e)
@@ -78,9 +74,6 @@ namespace DORRABEX.Database.Helpers.Forms
                 ev.BackgroundImage = prodP1.Image;
                 ev.BackgroundImageLayout = ImageLayout.Stretch;
                 ev.Show();
-            }
-            else
-            {
             }
         }
 
@@ -99,9 +92,6 @@ namespace DORRABEX.Database.Helpers.Forms
                 ev.BackgroundImageLayout = ImageLayout.Stretch;
                 ev.Show();
             }
-            else
-            {
-            }
         }
 
         private void prodP3_Click(object sender, EventArgs e)
@@ -118,9 +108,6 @@ namespace DORRABEX.Database.Helpers.Forms
                 ev.BackgroundImage = prodP3.Image;
                 ev.BackgroundImageLayout = ImageLayout.Stretch;
                 ev.Show();
-            }
-            else
-            {
             }
         }
     }
