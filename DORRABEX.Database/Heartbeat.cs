@@ -70,7 +70,7 @@ namespace DORRABEX.Database
             t.Enabled = false;
         }
 
-        public void sendHeatbeatNow()
+        public void sendHeartbeatNow()
         {
             connection.db.PostHeartBeat(_server, hb);
         }

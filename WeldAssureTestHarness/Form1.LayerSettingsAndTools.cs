@@ -21,7 +21,7 @@ namespace Weld_Assure_Test_Harness
 	{
 		private void prodFillerMetalCB_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			String selectedSkyName = prodLayerTypeCB.Text;
+			String selectedLayerType = prodLayerTypeCB.Text;
 			
 			Int32 i = 0;
 			if (cloud.currentJob.job.wpsList.Count < 1) return;
@@ -32,7 +32,7 @@ namespace Weld_Assure_Test_Harness
 			foreach (var layer in selectedLayers)
 			{
 				
-				if (layer.WpsLayerType.Description == selectedSkyName)
+				if (layer.WpsLayerType.Description == selectedLayerType)
 				{
 					if(!prodWeldLayerProcessCB.Items.Contains(layer.WeldLayerProcess.Description)) prodWeldLayerProcessCB.Items.Add(layer.WeldLayerProcess.Description);
 					i++;
@@ -170,8 +170,8 @@ namespace Weld_Assure_Test_Harness
 
             if (welderQualsRB.Checked == true) return;
 
-            var DetialID = cloud.currentJob.job.weldLog.Details[cloud.currentJob.job.selectedDetailIndex].WeldDetailId;
-            await cloud.httpDatabase.db.PostDetailCompleted(DetialID);
+            var detailId = cloud.currentJob.job.weldLog.Details[cloud.currentJob.job.selectedDetailIndex].WeldDetailId;
+            await cloud.httpDatabase.db.PostDetailCompleted(detailId);
             prodLogOutputTB.AppendText(cloud.httpDatabase.db.getMessages());
 
             prodRunNumberTB.Text = "1";
@@ -186,8 +186,8 @@ namespace Weld_Assure_Test_Harness
 		{
 			checkLoginStatus();
 			if (!cloud.httpDatabase.db.LoginResponse()) return;
-			var Temp = cloud.currentJob.job.weldLog.Details[cloud.currentJob.job.selectedDetailIndex].WeldDetailId;
-			await cloud.httpDatabase.db.PostFabDone(Temp, FabInspector.Text);
+			var detailId = cloud.currentJob.job.weldLog.Details[cloud.currentJob.job.selectedDetailIndex].WeldDetailId;
+			await cloud.httpDatabase.db.PostFabDone(detailId, FabInspector.Text);
             prodLogOutputTB.AppendText(cloud.httpDatabase.db.getMessages());
         }
 
@@ -195,8 +195,8 @@ namespace Weld_Assure_Test_Harness
 		{
 			checkLoginStatus();
 			if (!cloud.httpDatabase.db.LoginResponse()) return;
-			var Temp = cloud.currentJob.job.weldLog.Details[cloud.currentJob.job.selectedDetailIndex].WeldDetailId;
-			await cloud.httpDatabase.db.PostPreWeldVTDone(Temp, preVTInspector.Text);
+			var detailId = cloud.currentJob.job.weldLog.Details[cloud.currentJob.job.selectedDetailIndex].WeldDetailId;
+			await cloud.httpDatabase.db.PostPreWeldVTDone(detailId, preVTInspector.Text);
             prodLogOutputTB.AppendText(cloud.httpDatabase.db.getMessages());
         }
 
@@ -204,8 +204,8 @@ namespace Weld_Assure_Test_Harness
 		{
 			checkLoginStatus();
 			if (!cloud.httpDatabase.db.LoginResponse()) return;
-			var Temp = cloud.currentJob.job.weldLog.Details[cloud.currentJob.job.selectedDetailIndex].WeldDetailId;
-            await cloud.httpDatabase.db.PostPostWeldVTDone(cloud.currentJob.job.pwdtypes, Temp, postWeldVTMethodsCombo.SelectedItem.ToString(), postweldInspectionCheck.Checked, postWeldVTTypesCombo.SelectedItem.ToString(), postVTInspector.Text);
+			var detailId = cloud.currentJob.job.weldLog.Details[cloud.currentJob.job.selectedDetailIndex].WeldDetailId;
+            await cloud.httpDatabase.db.PostPostWeldVTDone(cloud.currentJob.job.pwdtypes, detailId, postWeldVTMethodsCombo.SelectedItem.ToString(), postweldInspectionCheck.Checked, postWeldVTTypesCombo.SelectedItem.ToString(), postVTInspector.Text);
             prodLogOutputTB.AppendText(cloud.httpDatabase.db.getMessages());
 		}
 
@@ -247,7 +247,7 @@ namespace Weld_Assure_Test_Harness
             MyHeartbeat.SetHeartbeatInfo("", "", _alxName, 1, siteCB.SelectedIndex + 1, "", "");
             MyHeartbeat.SetHeartbeatWeldingParams(1, 0.0f, 0.0f, 0.0f, false);
             MyHeartbeat.Stop();
-            MyHeartbeat.sendHeatbeatNow();
+            MyHeartbeat.sendHeartbeatNow();
             Thread.Sleep(1000);
             
         }
@@ -296,11 +296,11 @@ namespace Weld_Assure_Test_Harness
             
             prodWPSPositionTB.Text = cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].WeldingPositions.First().WeldingPositionGrooveType.Asme;
             prodLayerTypeCB.Items.Clear();
-            foreach (var x in cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].Techniques.First().Welds)
+            foreach (var weld in cloud.currentJob.job.wpsList[cloud.currentJob.job.selectedDetailIndex].Techniques.First().Welds)
             {
-                foreach (var y in x.Layers)
+                foreach (var layer in weld.Layers)
                 {
-                    if (!prodLayerTypeCB.Items.Contains(y.WpsLayerType.Description)) prodLayerTypeCB.Items.Add(y.WpsLayerType.Description);
+                    if (!prodLayerTypeCB.Items.Contains(layer.WpsLayerType.Description)) prodLayerTypeCB.Items.Add(layer.WpsLayerType.Description);
                 }
             }
             try
@@ -375,23 +375,23 @@ namespace Weld_Assure_Test_Harness
 
 		private async void button16_Click_1(object sender, EventArgs e)
 		{
-			String wpsList = await cloud.httpDatabase.db.GetWPSList();
+			String wpsListJson = await cloud.httpDatabase.db.GetWPSList();
 			
-			List<WPSList> WPSLs = JsonConvert.DeserializeObject<List<WPSList>>(wpsList);
+			List<WPSList> wpsList = JsonConvert.DeserializeObject<List<WPSList>>(wpsListJson);
 			
 			String path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "WA Sim", "WPS");
 			Directory.CreateDirectory(path);
-			foreach (var w in WPSLs)
+			foreach (var w in wpsList)
 			{
-				object js = await cloud.httpDatabase.db.GetWPS(w.WPSNumber);
+				object wpsJson = await cloud.httpDatabase.db.GetWPS(w.WPSNumber);
 				try
 				{
-					WpsFull wps = JsonConvert.DeserializeObject<WpsFull>(JsonConvert.SerializeObject(js));
+					WpsFull wps = JsonConvert.DeserializeObject<WpsFull>(JsonConvert.SerializeObject(wpsJson));
 					StreamWriter sw = new StreamWriter(path+"\\" + w.WPSNumber+" "+ w.WPSRevision+".json");
-					sw.Write(js);
+					sw.Write(wpsJson);
 					sw.Close();
 					sw = new StreamWriter(path + "\\" + wps.Id.ToString() + ".json");
-					sw.Write(js);
+					sw.Write(wpsJson);
 					sw.Close();
 				}
 				catch { }
@@ -401,8 +401,8 @@ namespace Weld_Assure_Test_Harness
 		private void button17_Click(object sender, EventArgs e)
 		{
 			String path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "WA Sim", "WPS");
-			String[] x = Directory.GetFiles(path);
-			foreach(var d in x) File.Delete(d);				
+			String[] files = Directory.GetFiles(path);
+			foreach(var file in files) File.Delete(file);				
 
 		}
 

@@ -112,7 +112,7 @@ namespace Weld_Assure_Test_Harness
             
             MyHeartbeat.SetHeartbeatInfo(cloud.httpDatabase.db.getLoggedInUserName(), "", _alxName, 1, siteCB.SelectedIndex + 1, "", "WPT");
             timeCode = 0;
-            DateTime starttim = DateTime.Now;
+            DateTime startTime = DateTime.Now;
             float ampsMin = 999.9f;
             float ampsMax = 0;
             float voltsMin = 999.9f;
@@ -197,8 +197,8 @@ namespace Weld_Assure_Test_Harness
             cloud.currentJob.completeWeldData.SlopeIn = 0;
             cloud.currentJob.completeWeldData.SlopeOut = 0;
             cloud.currentJob.completeWeldData.Travel = 0;
-            cloud.currentJob.completeWeldData.ArcStart = starttim;
-            cloud.currentJob.completeWeldData.ArcEnd = starttim.AddSeconds(90);
+            cloud.currentJob.completeWeldData.ArcStart = startTime;
+            cloud.currentJob.completeWeldData.ArcEnd = startTime.AddSeconds(90);
             cloud.currentJob.completeWeldData.CycleDuration = DateTime.Now - cloud.currentJob.completeWeldData.StartDate;
             cloud.currentJob.completeWeldData.ElapsedDuration = cloud.currentJob.completeWeldData.CycleDuration;
             cloud.currentJob.completeWeldData.HeatResult = "PASS";

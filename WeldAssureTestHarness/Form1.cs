@@ -156,7 +156,7 @@ namespace Weld_Assure_Test_Harness
 
             timeCode = 0;
 
-            DateTime starttim = DateTime.Now;
+            DateTime startTime = DateTime.Now;
             float ampsMin = 999.9f;
             float ampsMax = 0;
             float voltsMin = 999.9f;
@@ -242,8 +242,8 @@ namespace Weld_Assure_Test_Harness
             cloud.currentJob.completeWeldData.SlopeIn = 0;
             cloud.currentJob.completeWeldData.SlopeOut = 0;
             cloud.currentJob.completeWeldData.Travel = 0;
-            cloud.currentJob.completeWeldData.ArcStart = starttim ;
-            cloud.currentJob.completeWeldData.ArcEnd = starttim.AddSeconds(90);
+            cloud.currentJob.completeWeldData.ArcStart = startTime ;
+            cloud.currentJob.completeWeldData.ArcEnd = startTime.AddSeconds(90);
             cloud.currentJob.completeWeldData.CycleDuration = DateTime.Now - cloud.currentJob.completeWeldData.StartDate;
             cloud.currentJob.completeWeldData.ElapsedDuration = cloud.currentJob.completeWeldData.CycleDuration;
             cloud.currentJob.completeWeldData.HeatResult = "PASS";
@@ -520,7 +520,7 @@ namespace Weld_Assure_Test_Harness
 
 
             timeCode = 0;
-            DateTime starttim = DateTime.Now;
+            DateTime startTime = DateTime.Now;
             float ampsMin = 999.9f;
             float ampsMax = 0;
             float voltsMin = 999.9f;
@@ -613,8 +613,8 @@ namespace Weld_Assure_Test_Harness
             cloud.currentJob.completeWeldData.SlopeIn = 0;
             cloud.currentJob.completeWeldData.SlopeOut = 0;
             cloud.currentJob.completeWeldData.Travel = 0;
-            cloud.currentJob.completeWeldData.ArcStart = starttim;
-            cloud.currentJob.completeWeldData.ArcEnd = starttim.AddSeconds(90);
+            cloud.currentJob.completeWeldData.ArcStart = startTime;
+            cloud.currentJob.completeWeldData.ArcEnd = startTime.AddSeconds(90);
             cloud.currentJob.completeWeldData.CycleDuration = DateTime.Now - cloud.currentJob.completeWeldData.StartDate;
             cloud.currentJob.completeWeldData.ElapsedDuration = cloud.currentJob.completeWeldData.CycleDuration;
             cloud.currentJob.completeWeldData.HeatResult = "PASS";

@@ -143,10 +143,10 @@ namespace DORRABEX.Database.Data
             }
             
 
-            string tempLoginResponse = await httpDatabase.db.GetWeldLogs();
-            if (tempLoginResponse != null)
+            string weldLogsJson = await httpDatabase.db.GetWeldLogs();
+            if (weldLogsJson != null)
             {
-                List<weldLogsClass> weldLogsList = JsonConvert.DeserializeObject<List<weldLogsClass>>(tempLoginResponse);
+                List<weldLogsClass> weldLogsList = JsonConvert.DeserializeObject<List<weldLogsClass>>(weldLogsJson);
                 // Keeps logs for the logged-in site that aren't archived, aren't in project "WPT"
                 // and have a part number. With site 3, a log with SiteId 3, Archived false,
                 // Project "P7" and PartNumberId 12 stays, while the same log with PartNumberId -1
@@ -419,11 +419,11 @@ namespace DORRABEX.Database.Data
             }
 
 
-            string tempLoginResponse = await httpDatabase.db.GetWPTLogs();
-            if (tempLoginResponse != null)
+            string wptsJson = await httpDatabase.db.GetWPTLogs();
+            if (wptsJson != null)
             {
                 List<WPTDisplayable> wptDList = new List<WPTDisplayable>();
-                List<WPT> wptList = JsonConvert.DeserializeObject<List<WPT>>(tempLoginResponse);
+                List<WPT> wptList = JsonConvert.DeserializeObject<List<WPT>>(wptsJson);
                 foreach (WPT w in wptList) 
                 { 
                    wptDList.Add(WPTConvertToDisplayable(w));
@@ -564,10 +564,10 @@ namespace DORRABEX.Database.Data
             }
 
 
-            string tempLoginResponse = await httpDatabase.db.GetWMSList();
-            if (tempLoginResponse != null)
+            string wmsListJson = await httpDatabase.db.GetWMSList();
+            if (wmsListJson != null)
             {
-                List<WMSList> wmsLists = JsonConvert.DeserializeObject<List<WMSList>>(tempLoginResponse);
+                List<WMSList> wmsLists = JsonConvert.DeserializeObject<List<WMSList>>(wmsListJson);
                 // The match is case-sensitive, so a status of "Approved for welding" would be
                 // dropped.
                 List<WMSList> filteredList = wmsLists.Where(x => x.Status.Contains("Approved For Welding")).ToList();

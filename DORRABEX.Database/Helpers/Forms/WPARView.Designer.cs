@@ -81,8 +81,8 @@ namespace DORRABEX.Database.Helpers.Forms
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "WPARView";
             this.Text = "Weld Log View";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.WeldLogView_FormClosing);
-            this.Load += new System.EventHandler(this.WeldLogView_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.WPARView_FormClosing);
+            this.Load += new System.EventHandler(this.WPARView_Load);
             ((System.ComponentModel.ISupportInitialize)(this.wmsDGV)).EndInit();
             this.ResumeLayout(false);
 

@@ -18,12 +18,12 @@ namespace DORRABEX.Database.Helpers.Forms
             InitializeComponent();
         }
 
-        private void WeldLogView_Load(object sender, EventArgs e)
+        private void WPARView_Load(object sender, EventArgs e)
         {
 
         }
 
-        private void WeldLogView_FormClosing(object sender, FormClosingEventArgs e)
+        private void WPARView_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing)
             {
